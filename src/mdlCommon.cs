@@ -19,11 +19,10 @@ namespace WebUpdateV
 			try
 			{
 				//プロキシ関連の情報を取り出す
-				string tmpString = Conversions.ToString(My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2016", "UseProxy", ""));
+				string tmpString = Conversions.ToString(Operators.ConcatenateObject("", My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2016", "UseProxy", "")));
 				// Only the text "true", in any letter case, gives true. "1", "yes" or an empty
-				// value give false. This read does not pass through the "" concatenation, so a
-				// missing key gives a null string here, and ToLower on it ends up in the outer
-				// catch.
+				// value give false. The "" concatenation turns the null of a missing key into "",
+				// which also gives false.
 				pb_bUseProxy = Conversions.ToBoolean(Interaction.IIf(tmpString != "", string.CompareOrdinal("true", tmpString.ToLower()) == 0, false));
 				// A missing value leaves the proxy URL as "".
 				pb_sProxyURL = Conversions.ToString(My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2016", "ProxyURL", ""));
