@@ -24,7 +24,7 @@ namespace WebUpdateV
 			bool result = true;
 			// Shared by every registry lookup below. Each block assigns it before testing it, so
 			// the path left by one year is never tested for another.
-			string text = "";
+			string sDataDir = "";
             try
             {
                 // A null sUserLevel skips every lookup and still returns true, so this method then
@@ -40,56 +40,56 @@ namespace WebUpdateV
                         // Only used to build the prompt text. The first edition found is written
                         // as "Xam" plus its year and every later one as "/" plus its year. With
                         // 2004, 2007 and 2015 installed the result is "Xam2004/2007/2015".
-                        string text2 = "";
+                        string sOldXamNames = "";
                         // IIf evaluates all of its arguments before choosing, so the inner test on
-                        // text2 sees the value from before this line. An edition counts as
+                        // sOldXamNames sees the value from before this line. An edition counts as
                         // installed only when its InstallDir value differs from the empty string;
                         // the path itself is never used. A missing value comes back as the ""
                         // default and counts as not installed.
-                        text2 = Conversions.ToString(Operators.ConcatenateObject(text2, Interaction.IIf(Operators.ConditionalCompareObjectEqual("", WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2002\\" + strctMySubject.sSubjectNameEN, "InstallDir", ""), false), "", Interaction.IIf(Operators.CompareString("", text2, false) == 0, "Xam2002", "/2002"))));
+                        sOldXamNames = Conversions.ToString(Operators.ConcatenateObject(sOldXamNames, Interaction.IIf(Operators.ConditionalCompareObjectEqual("", WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2002\\" + strctMySubject.sSubjectNameEN, "InstallDir", ""), false), "", Interaction.IIf(Operators.CompareString("", sOldXamNames, false) == 0, "Xam2002", "/2002"))));
                         // The separator for XAM2003 depends on whether XAM2002 was found. With
                         // XAM2003 alone the text is "Xam2003"; with both it is "Xam2002/2003".
-                        text2 = Conversions.ToString(Operators.ConcatenateObject(text2, Interaction.IIf(Operators.ConditionalCompareObjectEqual("", WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2003\\" + strctMySubject.sSubjectNameEN, "InstallDir", ""), false), "", Interaction.IIf(Operators.CompareString("", text2, false) == 0, "Xam2003", "/2003"))));
+                        sOldXamNames = Conversions.ToString(Operators.ConcatenateObject(sOldXamNames, Interaction.IIf(Operators.ConditionalCompareObjectEqual("", WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2003\\" + strctMySubject.sSubjectNameEN, "InstallDir", ""), false), "", Interaction.IIf(Operators.CompareString("", sOldXamNames, false) == 0, "Xam2003", "/2003"))));
                         // Only the presence of InstallDir is tested here. The DataDirNN values
                         // further down are read for every edition whether or not its InstallDir
                         // was found, once the prompt has been accepted.
-                        text2 = Conversions.ToString(Operators.ConcatenateObject(text2, Interaction.IIf(Operators.ConditionalCompareObjectEqual("", WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2004\\" + strctMySubject.sSubjectNameEN, "InstallDir", ""), false), "", Interaction.IIf(Operators.CompareString("", text2, false) == 0, "Xam2004", "/2004"))));
-                        // With XAM2005 as the only edition installed, text2 is still empty when
+                        sOldXamNames = Conversions.ToString(Operators.ConcatenateObject(sOldXamNames, Interaction.IIf(Operators.ConditionalCompareObjectEqual("", WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2004\\" + strctMySubject.sSubjectNameEN, "InstallDir", ""), false), "", Interaction.IIf(Operators.CompareString("", sOldXamNames, false) == 0, "Xam2004", "/2004"))));
+                        // With XAM2005 as the only edition installed, sOldXamNames is still empty when
                         // this line runs, so the prompt starts with "Xam2005" and never with
                         // "/2005".
-                        text2 = Conversions.ToString(Operators.ConcatenateObject(text2, Interaction.IIf(Operators.ConditionalCompareObjectEqual("", WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2005\\" + strctMySubject.sSubjectNameEN, "InstallDir", ""), false), "", Interaction.IIf(Operators.CompareString("", text2, false) == 0, "Xam2005", "/2005"))));
-                        // Each line appends at most one name, so text2 grows by either nothing, a
+                        sOldXamNames = Conversions.ToString(Operators.ConcatenateObject(sOldXamNames, Interaction.IIf(Operators.ConditionalCompareObjectEqual("", WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2005\\" + strctMySubject.sSubjectNameEN, "InstallDir", ""), false), "", Interaction.IIf(Operators.CompareString("", sOldXamNames, false) == 0, "Xam2005", "/2005"))));
+                        // Each line appends at most one name, so sOldXamNames grows by either nothing, a
                         // "Xam"-prefixed year or a "/"-prefixed year. It never gets a separator
                         // without a year after it.
-                        text2 = Conversions.ToString(Operators.ConcatenateObject(text2, Interaction.IIf(Operators.ConditionalCompareObjectEqual("", WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2006\\" + strctMySubject.sSubjectNameEN, "InstallDir", ""), false), "", Interaction.IIf(Operators.CompareString("", text2, false) == 0, "Xam2006", "/2006"))));
-                        text2 = Conversions.ToString(Operators.ConcatenateObject(text2, Interaction.IIf(Operators.ConditionalCompareObjectEqual("", WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2007\\" + strctMySubject.sSubjectNameEN, "InstallDir", ""), false), "", Interaction.IIf(Operators.CompareString("", text2, false) == 0, "Xam2007", "/2007"))));
-                        text2 = Conversions.ToString(Operators.ConcatenateObject(text2, Interaction.IIf(Operators.ConditionalCompareObjectEqual("", WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2008\\" + strctMySubject.sSubjectNameEN, "InstallDir", ""), false), "", Interaction.IIf(Operators.CompareString("", text2, false) == 0, "Xam2008", "/2008"))));
+                        sOldXamNames = Conversions.ToString(Operators.ConcatenateObject(sOldXamNames, Interaction.IIf(Operators.ConditionalCompareObjectEqual("", WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2006\\" + strctMySubject.sSubjectNameEN, "InstallDir", ""), false), "", Interaction.IIf(Operators.CompareString("", sOldXamNames, false) == 0, "Xam2006", "/2006"))));
+                        sOldXamNames = Conversions.ToString(Operators.ConcatenateObject(sOldXamNames, Interaction.IIf(Operators.ConditionalCompareObjectEqual("", WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2007\\" + strctMySubject.sSubjectNameEN, "InstallDir", ""), false), "", Interaction.IIf(Operators.CompareString("", sOldXamNames, false) == 0, "Xam2007", "/2007"))));
+                        sOldXamNames = Conversions.ToString(Operators.ConcatenateObject(sOldXamNames, Interaction.IIf(Operators.ConditionalCompareObjectEqual("", WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2008\\" + strctMySubject.sSubjectNameEN, "InstallDir", ""), false), "", Interaction.IIf(Operators.CompareString("", sOldXamNames, false) == 0, "Xam2008", "/2008"))));
                         // The order of these lines fixes the order of names in the prompt,
                         // ascending from 2002. Reordering them would only change the text shown,
                         // not which folders are read.
-                        text2 = Conversions.ToString(Operators.ConcatenateObject(text2, Interaction.IIf(Operators.ConditionalCompareObjectEqual("", WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2009\\" + strctMySubject.sSubjectNameEN, "InstallDir", ""), false), "", Interaction.IIf(Operators.CompareString("", text2, false) == 0, "Xam2009", "/2009"))));
-                        text2 = Conversions.ToString(Operators.ConcatenateObject(text2, Interaction.IIf(Operators.ConditionalCompareObjectEqual("", WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2010\\" + strctMySubject.sSubjectNameEN, "InstallDir", ""), false), "", Interaction.IIf(Operators.CompareString("", text2, false) == 0, "Xam2010", "/2010"))));
-                        text2 = Conversions.ToString(Operators.ConcatenateObject(text2, Interaction.IIf(Operators.ConditionalCompareObjectEqual("", WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2011\\" + strctMySubject.sSubjectNameEN, "InstallDir", ""), false), "", Interaction.IIf(Operators.CompareString("", text2, false) == 0, "Xam2011", "/2011"))));
+                        sOldXamNames = Conversions.ToString(Operators.ConcatenateObject(sOldXamNames, Interaction.IIf(Operators.ConditionalCompareObjectEqual("", WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2009\\" + strctMySubject.sSubjectNameEN, "InstallDir", ""), false), "", Interaction.IIf(Operators.CompareString("", sOldXamNames, false) == 0, "Xam2009", "/2009"))));
+                        sOldXamNames = Conversions.ToString(Operators.ConcatenateObject(sOldXamNames, Interaction.IIf(Operators.ConditionalCompareObjectEqual("", WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2010\\" + strctMySubject.sSubjectNameEN, "InstallDir", ""), false), "", Interaction.IIf(Operators.CompareString("", sOldXamNames, false) == 0, "Xam2010", "/2010"))));
+                        sOldXamNames = Conversions.ToString(Operators.ConcatenateObject(sOldXamNames, Interaction.IIf(Operators.ConditionalCompareObjectEqual("", WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2011\\" + strctMySubject.sSubjectNameEN, "InstallDir", ""), false), "", Interaction.IIf(Operators.CompareString("", sOldXamNames, false) == 0, "Xam2011", "/2011"))));
                         // The subject key is the same English subject name for every edition. An
                         // empty sSubjectNameEN would point every lookup at the edition key itself
                         // instead of a subject below it.
-                        text2 = Conversions.ToString(Operators.ConcatenateObject(text2, Interaction.IIf(Operators.ConditionalCompareObjectEqual("", WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2012\\" + strctMySubject.sSubjectNameEN, "InstallDir", ""), false), "", Interaction.IIf(Operators.CompareString("", text2, false) == 0, "Xam2012", "/2012"))));
-                        text2 = Conversions.ToString(Operators.ConcatenateObject(text2, Interaction.IIf(Operators.ConditionalCompareObjectEqual("", WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2013\\" + strctMySubject.sSubjectNameEN, "InstallDir", ""), false), "", Interaction.IIf(Operators.CompareString("", text2, false) == 0, "Xam2013", "/2013"))));
-                        text2 = Conversions.ToString(Operators.ConcatenateObject(text2, Interaction.IIf(Operators.ConditionalCompareObjectEqual("", WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2014\\" + strctMySubject.sSubjectNameEN, "InstallDir", ""), false), "", Interaction.IIf(Operators.CompareString("", text2, false) == 0, "Xam2014", "/2014"))));
+                        sOldXamNames = Conversions.ToString(Operators.ConcatenateObject(sOldXamNames, Interaction.IIf(Operators.ConditionalCompareObjectEqual("", WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2012\\" + strctMySubject.sSubjectNameEN, "InstallDir", ""), false), "", Interaction.IIf(Operators.CompareString("", sOldXamNames, false) == 0, "Xam2012", "/2012"))));
+                        sOldXamNames = Conversions.ToString(Operators.ConcatenateObject(sOldXamNames, Interaction.IIf(Operators.ConditionalCompareObjectEqual("", WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2013\\" + strctMySubject.sSubjectNameEN, "InstallDir", ""), false), "", Interaction.IIf(Operators.CompareString("", sOldXamNames, false) == 0, "Xam2013", "/2013"))));
+                        sOldXamNames = Conversions.ToString(Operators.ConcatenateObject(sOldXamNames, Interaction.IIf(Operators.ConditionalCompareObjectEqual("", WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2014\\" + strctMySubject.sSubjectNameEN, "InstallDir", ""), false), "", Interaction.IIf(Operators.CompareString("", sOldXamNames, false) == 0, "Xam2014", "/2014"))));
                         // XAM2015 is the last edition tested here. XAM2016 is not tested, so the
                         // prompt can only appear when some edition from 2002 to 2015 has an
                         // InstallDir value.
-                        text2 = Conversions.ToString(Operators.ConcatenateObject(text2, Interaction.IIf(Operators.ConditionalCompareObjectEqual("", WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2015\\" + strctMySubject.sSubjectNameEN, "InstallDir", ""), false), "", Interaction.IIf(Operators.CompareString("", text2, false) == 0, "Xam2015", "/2015"))));
-                        // Empty text2 means no edition from 2002 to 2015 has an InstallDir value.
+                        sOldXamNames = Conversions.ToString(Operators.ConcatenateObject(sOldXamNames, Interaction.IIf(Operators.ConditionalCompareObjectEqual("", WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2015\\" + strctMySubject.sSubjectNameEN, "InstallDir", ""), false), "", Interaction.IIf(Operators.CompareString("", sOldXamNames, false) == 0, "Xam2015", "/2015"))));
+                        // Empty sOldXamNames means no edition from 2002 to 2015 has an InstallDir value.
                         // The admin then gets no prompt, and no year is read or ticked in this
                         // method.
-                        if (!(Operators.CompareString("", text2, false) == 0))
+                        if (!(Operators.CompareString("", sOldXamNames, false) == 0))
                         {
                             // Only an explicit No skips the carry-over. The box offers only Yes
                             // and No, so every other path continues as Yes. The caption joins
                             // PROJECT_NAME, the Japanese subject name, a full-width space and the
                             // label.
-                            if (DialogResult.No != MessageBox.Show(text2 + "の問題データフォルダ設定を継承しますか？", PROJECT_NAME + strctMySubject.sSubjectNameJP + "　メッセージ", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
+                            if (DialogResult.No != MessageBox.Show(sOldXamNames + "の問題データフォルダ設定を継承しますか？", PROJECT_NAME + strctMySubject.sSubjectNameJP + "　メッセージ", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                             {
                                 // Called with its first argument true before any per-year write,
                                 // and called the same way again after the save call at the end.
@@ -101,28 +101,28 @@ namespace WebUpdateV
                                 // The folder kept for a year is therefore the one from the newest
                                 // edition whose path passes IsExistDataDir. XAM2002 holds
                                 // DataDir00 to DataDir02.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2002\\" + strctMySubject.sSubjectNameEN, "DataDir00", ""));
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2002\\" + strctMySubject.sSubjectNameEN, "DataDir00", ""));
                                 // A value missing from the key comes back as the "" default and
                                 // skips the year without calling IsExistDataDir. The VB string
                                 // comparison also treats a null result as equal to "".
-                                if (Operators.CompareString(text, "", false) != 0)
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
                                     // The year passed is 2000 plus the two digits of the value
                                     // name, so DataDir00 gives 2000. Each block declares its own
-                                    // num, so a by-ref change made by one call cannot reach the
+                                    // lYear, so a by-ref change made by one call cannot reach the
                                     // next block.
-                                    long num = 2000L;
+                                    long lYear = 2000L;
                                     // Both arguments go by ref, so the path written on the next
-                                    // line is whatever text holds after this call, not necessarily
+                                    // line is whatever sDataDir holds after this call, not necessarily
                                     // the raw registry value.
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
                                         // The value is written under the same name, DataDir00,
                                         // that it was read from. The edition key it came from is
                                         // not recorded. The return value of these per-year writes
                                         // is ignored; only the save call after the last edition is
                                         // checked.
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir00", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir00", sDataDir);
                                         // The flag is set before the check box, and both only when
                                         // IsExistDataDir returns true. A year whose folder fails
                                         // the check keeps whatever state it had before this method
@@ -137,29 +137,29 @@ namespace WebUpdateV
                                 // DataDir01 pairs with 2001, b2001 and chk2001. It is read from 14
                                 // editions, XAM2002 through XAM2015, and any of the 13 after this
                                 // one can replace what is written here.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2002\\" + strctMySubject.sSubjectNameEN, "DataDir01", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2002\\" + strctMySubject.sSubjectNameEN, "DataDir01", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2001L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2001L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
                                         // The folder for 2001 written here is final only if no
                                         // newer edition up to XAM2015 holds a DataDir01 that
                                         // passes IsExistDataDir.
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir01", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir01", sDataDir);
                                         strctMySubject.b2001 = true;
                                         typObject.chk2001.Checked = true;
                                     }
                                 }
                                 // DataDir02 is the newest year XAM2002 can hold, matching its
                                 // edition year. It is read again by each of the 13 later editions.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2002\\" + strctMySubject.sSubjectNameEN, "DataDir02", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2002\\" + strctMySubject.sSubjectNameEN, "DataDir02", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2002L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2002L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir02", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir02", sDataDir);
                                         strctMySubject.b2002 = true;
                                         typObject.chk2002.Checked = true;
                                     }
@@ -167,16 +167,16 @@ namespace WebUpdateV
                                 // XAM2003 repeats DataDir00 to DataDir02 and adds DataDir03. A
                                 // 2000 folder that passes here replaces the one written from
                                 // XAM2002.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2003\\" + strctMySubject.sSubjectNameEN, "DataDir00", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2003\\" + strctMySubject.sSubjectNameEN, "DataDir00", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2000L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2000L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
                                         // After this write, DataDir00 holds the XAM2003 path if it
                                         // passed, or still the XAM2002 path if only that one
                                         // passed. If neither passed, nothing was written for 2000.
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir00", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir00", sDataDir);
                                         strctMySubject.b2000 = true;
                                         typObject.chk2000.Checked = true;
                                     }
@@ -184,13 +184,13 @@ namespace WebUpdateV
                                 // Worked case for DataDir01: if XAM2002 has a folder that passes
                                 // and XAM2003 has one that fails, the XAM2002 path stays written
                                 // and 2001 stays ticked.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2003\\" + strctMySubject.sSubjectNameEN, "DataDir01", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2003\\" + strctMySubject.sSubjectNameEN, "DataDir01", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2001L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2001L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir01", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir01", sDataDir);
                                         strctMySubject.b2001 = true;
                                         typObject.chk2001.Checked = true;
                                     }
@@ -198,13 +198,13 @@ namespace WebUpdateV
                                 // DataDir02 under XAM2003 is the second of its 14 reads. The
                                 // edition reading a year never changes which flag or check box it
                                 // sets; that depends only on the two digits.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2003\\" + strctMySubject.sSubjectNameEN, "DataDir02", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2003\\" + strctMySubject.sSubjectNameEN, "DataDir02", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2002L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2002L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir02", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir02", sDataDir);
                                         strctMySubject.b2002 = true;
                                         typObject.chk2002.Checked = true;
                                     }
@@ -212,18 +212,18 @@ namespace WebUpdateV
                                 // DataDir03 first appears in XAM2003; XAM2002 holds no value for
                                 // 2003. From here on every edition reads it, 13 times in all up to
                                 // XAM2015.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2003\\" + strctMySubject.sSubjectNameEN, "DataDir03", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2003\\" + strctMySubject.sSubjectNameEN, "DataDir03", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2003L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2003L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
                                         // The value name and the year stay in step: DataDir03 is
                                         // written only by blocks that pass 2003 to IsExistDataDir
                                         // and set b2003. Any new year added must keep the name,
                                         // the year, the flag and the check box aligned in the same
                                         // way.
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir03", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir03", sDataDir);
                                         strctMySubject.b2003 = true;
                                         typObject.chk2003.Checked = true;
                                     }
@@ -231,13 +231,13 @@ namespace WebUpdateV
                                 // XAM2004 reads DataDir00 to DataDir04, five values. Each one that
                                 // passes IsExistDataDir overwrites the same name written by
                                 // XAM2002 or XAM2003.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2004\\" + strctMySubject.sSubjectNameEN, "DataDir00", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2004\\" + strctMySubject.sSubjectNameEN, "DataDir00", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2000L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2000L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir00", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir00", sDataDir);
                                         strctMySubject.b2000 = true;
                                         typObject.chk2000.Checked = true;
                                     }
@@ -245,63 +245,63 @@ namespace WebUpdateV
                                 // DataDir01 again, now its third read. The path from XAM2004
                                 // replaces earlier ones only when its own folder passes, so an
                                 // empty or failing value here never erases an earlier success.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2004\\" + strctMySubject.sSubjectNameEN, "DataDir01", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2004\\" + strctMySubject.sSubjectNameEN, "DataDir01", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2001L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2001L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir01", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir01", sDataDir);
                                         strctMySubject.b2001 = true;
                                         typObject.chk2001.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2004\\" + strctMySubject.sSubjectNameEN, "DataDir02", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2004\\" + strctMySubject.sSubjectNameEN, "DataDir02", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2002L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2002L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir02", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir02", sDataDir);
                                         strctMySubject.b2002 = true;
                                         typObject.chk2002.Checked = true;
                                     }
                                 }
                                 // DataDir03 under XAM2004 is its second read. XAM2005 to XAM2015
                                 // can still replace it.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2004\\" + strctMySubject.sSubjectNameEN, "DataDir03", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2004\\" + strctMySubject.sSubjectNameEN, "DataDir03", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2003L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2003L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir03", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir03", sDataDir);
                                         strctMySubject.b2003 = true;
                                         typObject.chk2003.Checked = true;
                                     }
                                 }
                                 // DataDir04 first appears in XAM2004 and is read 12 times up to
                                 // XAM2015, so b2004 can be set by any of those 12 blocks.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2004\\" + strctMySubject.sSubjectNameEN, "DataDir04", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2004\\" + strctMySubject.sSubjectNameEN, "DataDir04", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2004L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2004L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir04", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir04", sDataDir);
                                         strctMySubject.b2004 = true;
                                         typObject.chk2004.Checked = true;
                                     }
                                 }
                                 // XAM2005 reads DataDir00 to DataDir05, six values, in the same
                                 // ascending order as the earlier editions.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2005\\" + strctMySubject.sSubjectNameEN, "DataDir00", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2005\\" + strctMySubject.sSubjectNameEN, "DataDir00", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2000L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2000L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir00", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir00", sDataDir);
                                         strctMySubject.b2000 = true;
                                         typObject.chk2000.Checked = true;
                                     }
@@ -309,24 +309,24 @@ namespace WebUpdateV
                                 // An IsExistDataDir failure for 2001 under XAM2005 does not untick
                                 // chk2001 ticked by an earlier edition; no block in this method
                                 // sets a flag or check box to false.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2005\\" + strctMySubject.sSubjectNameEN, "DataDir01", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2005\\" + strctMySubject.sSubjectNameEN, "DataDir01", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2001L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2001L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir01", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir01", sDataDir);
                                         strctMySubject.b2001 = true;
                                         typObject.chk2001.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2005\\" + strctMySubject.sSubjectNameEN, "DataDir02", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2005\\" + strctMySubject.sSubjectNameEN, "DataDir02", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2002L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2002L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir02", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir02", sDataDir);
                                         strctMySubject.b2002 = true;
                                         typObject.chk2002.Checked = true;
                                     }
@@ -334,13 +334,13 @@ namespace WebUpdateV
                                 // DataDir03 under XAM2005 is its third read. The 2003 option ends
                                 // up ticked if any of the 13 editions holding DataDir03 has a
                                 // folder that passes.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2005\\" + strctMySubject.sSubjectNameEN, "DataDir03", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2005\\" + strctMySubject.sSubjectNameEN, "DataDir03", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2003L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2003L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir03", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir03", sDataDir);
                                         strctMySubject.b2003 = true;
                                         typObject.chk2003.Checked = true;
                                     }
@@ -348,26 +348,26 @@ namespace WebUpdateV
                                 // DataDir04 under XAM2005 is its second read. This block writes
                                 // only when its own folder passes; otherwise the XAM2004 result
                                 // stands.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2005\\" + strctMySubject.sSubjectNameEN, "DataDir04", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2005\\" + strctMySubject.sSubjectNameEN, "DataDir04", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2004L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2004L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir04", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir04", sDataDir);
                                         strctMySubject.b2004 = true;
                                         typObject.chk2004.Checked = true;
                                     }
                                 }
                                 // DataDir05 first appears in XAM2005 and is read by 11 editions,
                                 // XAM2005 to XAM2015.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2005\\" + strctMySubject.sSubjectNameEN, "DataDir05", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2005\\" + strctMySubject.sSubjectNameEN, "DataDir05", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2005L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2005L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir05", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir05", sDataDir);
                                         strctMySubject.b2005 = true;
                                         typObject.chk2005.Checked = true;
                                     }
@@ -375,13 +375,13 @@ namespace WebUpdateV
                                 // XAM2006 reads DataDir00 to DataDir06, seven values. Each edition
                                 // reads one more value than the one before, so the count is the
                                 // edition year minus 2000, plus one.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2006\\" + strctMySubject.sSubjectNameEN, "DataDir00", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2006\\" + strctMySubject.sSubjectNameEN, "DataDir00", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2000L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2000L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir00", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir00", sDataDir);
                                         strctMySubject.b2000 = true;
                                         typObject.chk2000.Checked = true;
                                     }
@@ -389,121 +389,121 @@ namespace WebUpdateV
                                 // DataDir01 under XAM2006: its write replaces whatever the
                                 // previous four editions left for 2001, provided this folder
                                 // passes.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2006\\" + strctMySubject.sSubjectNameEN, "DataDir01", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2006\\" + strctMySubject.sSubjectNameEN, "DataDir01", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2001L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2001L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir01", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir01", sDataDir);
                                         strctMySubject.b2001 = true;
                                         typObject.chk2001.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2006\\" + strctMySubject.sSubjectNameEN, "DataDir02", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2006\\" + strctMySubject.sSubjectNameEN, "DataDir02", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2002L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2002L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir02", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir02", sDataDir);
                                         strctMySubject.b2002 = true;
                                         typObject.chk2002.Checked = true;
                                     }
                                 }
-                                // DataDir03 under XAM2006: if IsExistDataDir changes text by ref,
+                                // DataDir03 under XAM2006: if IsExistDataDir changes sDataDir by ref,
                                 // the changed path is what gets written as DataDir03, not the
                                 // value read from XAM2006.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2006\\" + strctMySubject.sSubjectNameEN, "DataDir03", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2006\\" + strctMySubject.sSubjectNameEN, "DataDir03", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2003L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2003L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir03", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir03", sDataDir);
                                         strctMySubject.b2003 = true;
                                         typObject.chk2003.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2006\\" + strctMySubject.sSubjectNameEN, "DataDir04", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2006\\" + strctMySubject.sSubjectNameEN, "DataDir04", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2004L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2004L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir04", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir04", sDataDir);
                                         strctMySubject.b2004 = true;
                                         typObject.chk2004.Checked = true;
                                     }
                                 }
                                 // DataDir05 under XAM2006 is its second read, after XAM2005.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2006\\" + strctMySubject.sSubjectNameEN, "DataDir05", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2006\\" + strctMySubject.sSubjectNameEN, "DataDir05", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2005L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2005L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir05", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir05", sDataDir);
                                         strctMySubject.b2005 = true;
                                         typObject.chk2005.Checked = true;
                                     }
                                 }
                                 // DataDir06 first appears in XAM2006 and is read by 10 editions,
                                 // XAM2006 to XAM2015.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2006\\" + strctMySubject.sSubjectNameEN, "DataDir06", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2006\\" + strctMySubject.sSubjectNameEN, "DataDir06", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2006L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2006L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir06", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir06", sDataDir);
                                         strctMySubject.b2006 = true;
                                         typObject.chk2006.Checked = true;
                                     }
                                 }
                                 // XAM2007 reads DataDir00 to DataDir07, eight values.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2007\\" + strctMySubject.sSubjectNameEN, "DataDir00", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2007\\" + strctMySubject.sSubjectNameEN, "DataDir00", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2000L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2000L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir00", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir00", sDataDir);
                                         strctMySubject.b2000 = true;
                                         typObject.chk2000.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2007\\" + strctMySubject.sSubjectNameEN, "DataDir01", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2007\\" + strctMySubject.sSubjectNameEN, "DataDir01", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2001L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2001L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir01", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir01", sDataDir);
                                         strctMySubject.b2001 = true;
                                         typObject.chk2001.Checked = true;
                                     }
                                 }
                                 // DataDir02 under XAM2007 is its sixth read, after XAM2002 to
                                 // XAM2006.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2007\\" + strctMySubject.sSubjectNameEN, "DataDir02", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2007\\" + strctMySubject.sSubjectNameEN, "DataDir02", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2002L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2002L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir02", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir02", sDataDir);
                                         strctMySubject.b2002 = true;
                                         typObject.chk2002.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2007\\" + strctMySubject.sSubjectNameEN, "DataDir03", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2007\\" + strctMySubject.sSubjectNameEN, "DataDir03", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2003L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2003L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir03", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir03", sDataDir);
                                         strctMySubject.b2003 = true;
                                         typObject.chk2003.Checked = true;
                                     }
@@ -511,72 +511,72 @@ namespace WebUpdateV
                                 // Worked case for DataDir04: if XAM2004 and XAM2007 both pass and
                                 // XAM2008 to XAM2015 all fail or are empty, the path written last,
                                 // and so kept, is the XAM2007 one.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2007\\" + strctMySubject.sSubjectNameEN, "DataDir04", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2007\\" + strctMySubject.sSubjectNameEN, "DataDir04", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2004L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2004L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir04", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir04", sDataDir);
                                         strctMySubject.b2004 = true;
                                         typObject.chk2004.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2007\\" + strctMySubject.sSubjectNameEN, "DataDir05", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2007\\" + strctMySubject.sSubjectNameEN, "DataDir05", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2005L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2005L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir05", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir05", sDataDir);
                                         strctMySubject.b2005 = true;
                                         typObject.chk2005.Checked = true;
                                     }
                                 }
                                 // DataDir06 under XAM2007 is its second read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2007\\" + strctMySubject.sSubjectNameEN, "DataDir06", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2007\\" + strctMySubject.sSubjectNameEN, "DataDir06", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2006L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2006L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir06", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir06", sDataDir);
                                         strctMySubject.b2006 = true;
                                         typObject.chk2006.Checked = true;
                                     }
                                 }
                                 // DataDir07 first appears in XAM2007 and is read by 9 editions,
                                 // XAM2007 to XAM2015.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2007\\" + strctMySubject.sSubjectNameEN, "DataDir07", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2007\\" + strctMySubject.sSubjectNameEN, "DataDir07", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2007L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2007L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir07", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir07", sDataDir);
                                         strctMySubject.b2007 = true;
                                         typObject.chk2007.Checked = true;
                                     }
                                 }
                                 // XAM2008 reads DataDir00 to DataDir08, nine values.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2008\\" + strctMySubject.sSubjectNameEN, "DataDir00", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2008\\" + strctMySubject.sSubjectNameEN, "DataDir00", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2000L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2000L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir00", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir00", sDataDir);
                                         strctMySubject.b2000 = true;
                                         typObject.chk2000.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2008\\" + strctMySubject.sSubjectNameEN, "DataDir01", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2008\\" + strctMySubject.sSubjectNameEN, "DataDir01", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2001L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2001L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir01", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir01", sDataDir);
                                         strctMySubject.b2001 = true;
                                         typObject.chk2001.Checked = true;
                                     }
@@ -584,24 +584,24 @@ namespace WebUpdateV
                                 // DataDir02 under XAM2008 is its seventh read. Each registry read
                                 // here also runs when the earlier editions already ticked 2002;
                                 // there is no early exit per year.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2008\\" + strctMySubject.sSubjectNameEN, "DataDir02", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2008\\" + strctMySubject.sSubjectNameEN, "DataDir02", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2002L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2002L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir02", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir02", sDataDir);
                                         strctMySubject.b2002 = true;
                                         typObject.chk2002.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2008\\" + strctMySubject.sSubjectNameEN, "DataDir03", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2008\\" + strctMySubject.sSubjectNameEN, "DataDir03", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2003L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2003L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir03", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir03", sDataDir);
                                         strctMySubject.b2003 = true;
                                         typObject.chk2003.Checked = true;
                                     }
@@ -609,178 +609,178 @@ namespace WebUpdateV
                                 // DataDir04 under XAM2008 is its fifth read. Its write overwrites
                                 // the DataDir04 left by XAM2004 to XAM2007 if its own folder
                                 // passes.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2008\\" + strctMySubject.sSubjectNameEN, "DataDir04", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2008\\" + strctMySubject.sSubjectNameEN, "DataDir04", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2004L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2004L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir04", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir04", sDataDir);
                                         strctMySubject.b2004 = true;
                                         typObject.chk2004.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2008\\" + strctMySubject.sSubjectNameEN, "DataDir05", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2008\\" + strctMySubject.sSubjectNameEN, "DataDir05", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2005L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2005L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir05", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir05", sDataDir);
                                         strctMySubject.b2005 = true;
                                         typObject.chk2005.Checked = true;
                                     }
                                 }
                                 // DataDir06 under XAM2008 is its third read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2008\\" + strctMySubject.sSubjectNameEN, "DataDir06", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2008\\" + strctMySubject.sSubjectNameEN, "DataDir06", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2006L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2006L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir06", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir06", sDataDir);
                                         strctMySubject.b2006 = true;
                                         typObject.chk2006.Checked = true;
                                     }
                                 }
                                 // DataDir07 under XAM2008 is its second read, after XAM2007.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2008\\" + strctMySubject.sSubjectNameEN, "DataDir07", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2008\\" + strctMySubject.sSubjectNameEN, "DataDir07", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2007L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2007L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir07", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir07", sDataDir);
                                         strctMySubject.b2007 = true;
                                         typObject.chk2007.Checked = true;
                                     }
                                 }
                                 // DataDir08 first appears in XAM2008 and is read by 8 editions,
                                 // XAM2008 to XAM2015.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2008\\" + strctMySubject.sSubjectNameEN, "DataDir08", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2008\\" + strctMySubject.sSubjectNameEN, "DataDir08", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2008L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2008L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir08", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir08", sDataDir);
                                         strctMySubject.b2008 = true;
                                         typObject.chk2008.Checked = true;
                                     }
                                 }
                                 // XAM2009 reads DataDir00 to DataDir09, ten values.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2009\\" + strctMySubject.sSubjectNameEN, "DataDir00", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2009\\" + strctMySubject.sSubjectNameEN, "DataDir00", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2000L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2000L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir00", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir00", sDataDir);
                                         strctMySubject.b2000 = true;
                                         typObject.chk2000.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2009\\" + strctMySubject.sSubjectNameEN, "DataDir01", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2009\\" + strctMySubject.sSubjectNameEN, "DataDir01", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2001L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2001L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir01", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir01", sDataDir);
                                         strctMySubject.b2001 = true;
                                         typObject.chk2001.Checked = true;
                                     }
                                 }
                                 // DataDir02 under XAM2009 is its eighth read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2009\\" + strctMySubject.sSubjectNameEN, "DataDir02", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2009\\" + strctMySubject.sSubjectNameEN, "DataDir02", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2002L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2002L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir02", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir02", sDataDir);
                                         strctMySubject.b2002 = true;
                                         typObject.chk2002.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2009\\" + strctMySubject.sSubjectNameEN, "DataDir03", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2009\\" + strctMySubject.sSubjectNameEN, "DataDir03", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2003L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2003L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir03", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir03", sDataDir);
                                         strctMySubject.b2003 = true;
                                         typObject.chk2003.Checked = true;
                                     }
                                 }
                                 // DataDir04 under XAM2009 is its sixth read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2009\\" + strctMySubject.sSubjectNameEN, "DataDir04", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2009\\" + strctMySubject.sSubjectNameEN, "DataDir04", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2004L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2004L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir04", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir04", sDataDir);
                                         strctMySubject.b2004 = true;
                                         typObject.chk2004.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2009\\" + strctMySubject.sSubjectNameEN, "DataDir05", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2009\\" + strctMySubject.sSubjectNameEN, "DataDir05", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2005L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2005L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir05", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir05", sDataDir);
                                         strctMySubject.b2005 = true;
                                         typObject.chk2005.Checked = true;
                                     }
                                 }
                                 // DataDir06 under XAM2009 is its fourth read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2009\\" + strctMySubject.sSubjectNameEN, "DataDir06", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2009\\" + strctMySubject.sSubjectNameEN, "DataDir06", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2006L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2006L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir06", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir06", sDataDir);
                                         strctMySubject.b2006 = true;
                                         typObject.chk2006.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2009\\" + strctMySubject.sSubjectNameEN, "DataDir07", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2009\\" + strctMySubject.sSubjectNameEN, "DataDir07", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2007L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2007L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir07", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir07", sDataDir);
                                         strctMySubject.b2007 = true;
                                         typObject.chk2007.Checked = true;
                                     }
                                 }
                                 // DataDir08 under XAM2009 is its second read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2009\\" + strctMySubject.sSubjectNameEN, "DataDir08", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2009\\" + strctMySubject.sSubjectNameEN, "DataDir08", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2008L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2008L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir08", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir08", sDataDir);
                                         strctMySubject.b2008 = true;
                                         typObject.chk2008.Checked = true;
                                     }
                                 }
                                 // DataDir09 first appears in XAM2009 and is read by 7 editions,
                                 // XAM2009 to XAM2015.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2009\\" + strctMySubject.sSubjectNameEN, "DataDir09", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2009\\" + strctMySubject.sSubjectNameEN, "DataDir09", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2009L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2009L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir09", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir09", sDataDir);
                                         strctMySubject.b2009 = true;
                                         typObject.chk2009.Checked = true;
                                     }
@@ -788,761 +788,761 @@ namespace WebUpdateV
                                 // XAM2010 reads DataDir00 to DataDir10, eleven values. From here
                                 // on the value names reach two significant digits, such as
                                 // DataDir10 for 2010.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2010\\" + strctMySubject.sSubjectNameEN, "DataDir00", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2010\\" + strctMySubject.sSubjectNameEN, "DataDir00", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2000L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2000L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir00", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir00", sDataDir);
                                         strctMySubject.b2000 = true;
                                         typObject.chk2000.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2010\\" + strctMySubject.sSubjectNameEN, "DataDir01", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2010\\" + strctMySubject.sSubjectNameEN, "DataDir01", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2001L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2001L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir01", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir01", sDataDir);
                                         strctMySubject.b2001 = true;
                                         typObject.chk2001.Checked = true;
                                     }
                                 }
                                 // DataDir02 under XAM2010 is its ninth read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2010\\" + strctMySubject.sSubjectNameEN, "DataDir02", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2010\\" + strctMySubject.sSubjectNameEN, "DataDir02", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2002L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2002L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir02", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir02", sDataDir);
                                         strctMySubject.b2002 = true;
                                         typObject.chk2002.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2010\\" + strctMySubject.sSubjectNameEN, "DataDir03", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2010\\" + strctMySubject.sSubjectNameEN, "DataDir03", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2003L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2003L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir03", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir03", sDataDir);
                                         strctMySubject.b2003 = true;
                                         typObject.chk2003.Checked = true;
                                     }
                                 }
                                 // DataDir04 under XAM2010 is its seventh read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2010\\" + strctMySubject.sSubjectNameEN, "DataDir04", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2010\\" + strctMySubject.sSubjectNameEN, "DataDir04", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2004L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2004L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir04", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir04", sDataDir);
                                         strctMySubject.b2004 = true;
                                         typObject.chk2004.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2010\\" + strctMySubject.sSubjectNameEN, "DataDir05", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2010\\" + strctMySubject.sSubjectNameEN, "DataDir05", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2005L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2005L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir05", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir05", sDataDir);
                                         strctMySubject.b2005 = true;
                                         typObject.chk2005.Checked = true;
                                     }
                                 }
                                 // DataDir06 under XAM2010 is its fifth read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2010\\" + strctMySubject.sSubjectNameEN, "DataDir06", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2010\\" + strctMySubject.sSubjectNameEN, "DataDir06", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2006L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2006L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir06", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir06", sDataDir);
                                         strctMySubject.b2006 = true;
                                         typObject.chk2006.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2010\\" + strctMySubject.sSubjectNameEN, "DataDir07", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2010\\" + strctMySubject.sSubjectNameEN, "DataDir07", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2007L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2007L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir07", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir07", sDataDir);
                                         strctMySubject.b2007 = true;
                                         typObject.chk2007.Checked = true;
                                     }
                                 }
                                 // DataDir08 under XAM2010 is its third read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2010\\" + strctMySubject.sSubjectNameEN, "DataDir08", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2010\\" + strctMySubject.sSubjectNameEN, "DataDir08", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2008L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2008L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir08", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir08", sDataDir);
                                         strctMySubject.b2008 = true;
                                         typObject.chk2008.Checked = true;
                                     }
                                 }
                                 // DataDir09 under XAM2010 is its second read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2010\\" + strctMySubject.sSubjectNameEN, "DataDir09", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2010\\" + strctMySubject.sSubjectNameEN, "DataDir09", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2009L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2009L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir09", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir09", sDataDir);
                                         strctMySubject.b2009 = true;
                                         typObject.chk2009.Checked = true;
                                     }
                                 }
                                 // DataDir10 first appears in XAM2010 and maps to 2010, b2010 and
                                 // chk2010. It is read by 6 editions, XAM2010 to XAM2015.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2010\\" + strctMySubject.sSubjectNameEN, "DataDir10", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2010\\" + strctMySubject.sSubjectNameEN, "DataDir10", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2010L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2010L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir10", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir10", sDataDir);
                                         strctMySubject.b2010 = true;
                                         typObject.chk2010.Checked = true;
                                     }
                                 }
                                 // XAM2011 reads DataDir00 to DataDir11, twelve values.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2011\\" + strctMySubject.sSubjectNameEN, "DataDir00", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2011\\" + strctMySubject.sSubjectNameEN, "DataDir00", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2000L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2000L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir00", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir00", sDataDir);
                                         strctMySubject.b2000 = true;
                                         typObject.chk2000.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2011\\" + strctMySubject.sSubjectNameEN, "DataDir01", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2011\\" + strctMySubject.sSubjectNameEN, "DataDir01", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2001L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2001L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir01", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir01", sDataDir);
                                         strctMySubject.b2001 = true;
                                         typObject.chk2001.Checked = true;
                                     }
                                 }
                                 // DataDir02 under XAM2011 is its tenth read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2011\\" + strctMySubject.sSubjectNameEN, "DataDir02", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2011\\" + strctMySubject.sSubjectNameEN, "DataDir02", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2002L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2002L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir02", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir02", sDataDir);
                                         strctMySubject.b2002 = true;
                                         typObject.chk2002.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2011\\" + strctMySubject.sSubjectNameEN, "DataDir03", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2011\\" + strctMySubject.sSubjectNameEN, "DataDir03", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2003L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2003L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir03", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir03", sDataDir);
                                         strctMySubject.b2003 = true;
                                         typObject.chk2003.Checked = true;
                                     }
                                 }
                                 // DataDir04 under XAM2011 is its eighth read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2011\\" + strctMySubject.sSubjectNameEN, "DataDir04", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2011\\" + strctMySubject.sSubjectNameEN, "DataDir04", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2004L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2004L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir04", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir04", sDataDir);
                                         strctMySubject.b2004 = true;
                                         typObject.chk2004.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2011\\" + strctMySubject.sSubjectNameEN, "DataDir05", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2011\\" + strctMySubject.sSubjectNameEN, "DataDir05", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2005L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2005L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir05", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir05", sDataDir);
                                         strctMySubject.b2005 = true;
                                         typObject.chk2005.Checked = true;
                                     }
                                 }
                                 // DataDir06 under XAM2011 is its sixth read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2011\\" + strctMySubject.sSubjectNameEN, "DataDir06", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2011\\" + strctMySubject.sSubjectNameEN, "DataDir06", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2006L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2006L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir06", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir06", sDataDir);
                                         strctMySubject.b2006 = true;
                                         typObject.chk2006.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2011\\" + strctMySubject.sSubjectNameEN, "DataDir07", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2011\\" + strctMySubject.sSubjectNameEN, "DataDir07", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2007L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2007L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir07", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir07", sDataDir);
                                         strctMySubject.b2007 = true;
                                         typObject.chk2007.Checked = true;
                                     }
                                 }
                                 // DataDir08 under XAM2011 is its fourth read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2011\\" + strctMySubject.sSubjectNameEN, "DataDir08", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2011\\" + strctMySubject.sSubjectNameEN, "DataDir08", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2008L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2008L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir08", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir08", sDataDir);
                                         strctMySubject.b2008 = true;
                                         typObject.chk2008.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2011\\" + strctMySubject.sSubjectNameEN, "DataDir09", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2011\\" + strctMySubject.sSubjectNameEN, "DataDir09", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2009L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2009L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir09", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir09", sDataDir);
                                         strctMySubject.b2009 = true;
                                         typObject.chk2009.Checked = true;
                                     }
                                 }
                                 // DataDir10 under XAM2011 is its second read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2011\\" + strctMySubject.sSubjectNameEN, "DataDir10", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2011\\" + strctMySubject.sSubjectNameEN, "DataDir10", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2010L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2010L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir10", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir10", sDataDir);
                                         strctMySubject.b2010 = true;
                                         typObject.chk2010.Checked = true;
                                     }
                                 }
                                 // DataDir11 first appears in XAM2011 and is read by 5 editions,
                                 // XAM2011 to XAM2015.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2011\\" + strctMySubject.sSubjectNameEN, "DataDir11", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2011\\" + strctMySubject.sSubjectNameEN, "DataDir11", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2011L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2011L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir11", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir11", sDataDir);
                                         strctMySubject.b2011 = true;
                                         typObject.chk2011.Checked = true;
                                     }
                                 }
                                 // XAM2012 reads DataDir00 to DataDir12, thirteen values.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2012\\" + strctMySubject.sSubjectNameEN, "DataDir00", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2012\\" + strctMySubject.sSubjectNameEN, "DataDir00", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2000L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2000L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir00", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir00", sDataDir);
                                         strctMySubject.b2000 = true;
                                         typObject.chk2000.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2012\\" + strctMySubject.sSubjectNameEN, "DataDir01", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2012\\" + strctMySubject.sSubjectNameEN, "DataDir01", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2001L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2001L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir01", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir01", sDataDir);
                                         strctMySubject.b2001 = true;
                                         typObject.chk2001.Checked = true;
                                     }
                                 }
                                 // DataDir02 under XAM2012 is its eleventh read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2012\\" + strctMySubject.sSubjectNameEN, "DataDir02", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2012\\" + strctMySubject.sSubjectNameEN, "DataDir02", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2002L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2002L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir02", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir02", sDataDir);
                                         strctMySubject.b2002 = true;
                                         typObject.chk2002.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2012\\" + strctMySubject.sSubjectNameEN, "DataDir03", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2012\\" + strctMySubject.sSubjectNameEN, "DataDir03", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2003L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2003L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir03", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir03", sDataDir);
                                         strctMySubject.b2003 = true;
                                         typObject.chk2003.Checked = true;
                                     }
                                 }
                                 // DataDir04 under XAM2012 is its ninth read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2012\\" + strctMySubject.sSubjectNameEN, "DataDir04", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2012\\" + strctMySubject.sSubjectNameEN, "DataDir04", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2004L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2004L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir04", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir04", sDataDir);
                                         strctMySubject.b2004 = true;
                                         typObject.chk2004.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2012\\" + strctMySubject.sSubjectNameEN, "DataDir05", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2012\\" + strctMySubject.sSubjectNameEN, "DataDir05", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2005L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2005L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir05", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir05", sDataDir);
                                         strctMySubject.b2005 = true;
                                         typObject.chk2005.Checked = true;
                                     }
                                 }
                                 // DataDir06 under XAM2012 is its seventh read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2012\\" + strctMySubject.sSubjectNameEN, "DataDir06", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2012\\" + strctMySubject.sSubjectNameEN, "DataDir06", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2006L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2006L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir06", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir06", sDataDir);
                                         strctMySubject.b2006 = true;
                                         typObject.chk2006.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2012\\" + strctMySubject.sSubjectNameEN, "DataDir07", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2012\\" + strctMySubject.sSubjectNameEN, "DataDir07", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2007L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2007L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir07", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir07", sDataDir);
                                         strctMySubject.b2007 = true;
                                         typObject.chk2007.Checked = true;
                                     }
                                 }
                                 // DataDir08 under XAM2012 is its fifth read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2012\\" + strctMySubject.sSubjectNameEN, "DataDir08", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2012\\" + strctMySubject.sSubjectNameEN, "DataDir08", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2008L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2008L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir08", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir08", sDataDir);
                                         strctMySubject.b2008 = true;
                                         typObject.chk2008.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2012\\" + strctMySubject.sSubjectNameEN, "DataDir09", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2012\\" + strctMySubject.sSubjectNameEN, "DataDir09", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2009L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2009L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir09", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir09", sDataDir);
                                         strctMySubject.b2009 = true;
                                         typObject.chk2009.Checked = true;
                                     }
                                 }
                                 // DataDir10 under XAM2012 is its third read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2012\\" + strctMySubject.sSubjectNameEN, "DataDir10", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2012\\" + strctMySubject.sSubjectNameEN, "DataDir10", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2010L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2010L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir10", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir10", sDataDir);
                                         strctMySubject.b2010 = true;
                                         typObject.chk2010.Checked = true;
                                     }
                                 }
                                 // DataDir11 under XAM2012 is its second read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2012\\" + strctMySubject.sSubjectNameEN, "DataDir11", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2012\\" + strctMySubject.sSubjectNameEN, "DataDir11", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2011L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2011L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir11", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir11", sDataDir);
                                         strctMySubject.b2011 = true;
                                         typObject.chk2011.Checked = true;
                                     }
                                 }
                                 // DataDir12 first appears in XAM2012 and is read by 4 editions,
                                 // XAM2012 to XAM2015.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2012\\" + strctMySubject.sSubjectNameEN, "DataDir12", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2012\\" + strctMySubject.sSubjectNameEN, "DataDir12", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2012L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2012L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir12", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir12", sDataDir);
                                         strctMySubject.b2012 = true;
                                         typObject.chk2012.Checked = true;
                                     }
                                 }
                                 // XAM2013 reads DataDir00 to DataDir13, fourteen values.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2013\\" + strctMySubject.sSubjectNameEN, "DataDir00", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2013\\" + strctMySubject.sSubjectNameEN, "DataDir00", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2000L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2000L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir00", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir00", sDataDir);
                                         strctMySubject.b2000 = true;
                                         typObject.chk2000.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2013\\" + strctMySubject.sSubjectNameEN, "DataDir01", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2013\\" + strctMySubject.sSubjectNameEN, "DataDir01", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2001L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2001L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir01", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir01", sDataDir);
                                         strctMySubject.b2001 = true;
                                         typObject.chk2001.Checked = true;
                                     }
                                 }
                                 // DataDir02 under XAM2013 is its twelfth read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2013\\" + strctMySubject.sSubjectNameEN, "DataDir02", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2013\\" + strctMySubject.sSubjectNameEN, "DataDir02", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2002L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2002L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir02", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir02", sDataDir);
                                         strctMySubject.b2002 = true;
                                         typObject.chk2002.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2013\\" + strctMySubject.sSubjectNameEN, "DataDir03", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2013\\" + strctMySubject.sSubjectNameEN, "DataDir03", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2003L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2003L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir03", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir03", sDataDir);
                                         strctMySubject.b2003 = true;
                                         typObject.chk2003.Checked = true;
                                     }
                                 }
                                 // DataDir04 under XAM2013 is its tenth read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2013\\" + strctMySubject.sSubjectNameEN, "DataDir04", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2013\\" + strctMySubject.sSubjectNameEN, "DataDir04", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2004L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2004L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir04", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir04", sDataDir);
                                         strctMySubject.b2004 = true;
                                         typObject.chk2004.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2013\\" + strctMySubject.sSubjectNameEN, "DataDir05", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2013\\" + strctMySubject.sSubjectNameEN, "DataDir05", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2005L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2005L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir05", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir05", sDataDir);
                                         strctMySubject.b2005 = true;
                                         typObject.chk2005.Checked = true;
                                     }
                                 }
                                 // DataDir06 under XAM2013 is its eighth read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2013\\" + strctMySubject.sSubjectNameEN, "DataDir06", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2013\\" + strctMySubject.sSubjectNameEN, "DataDir06", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2006L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2006L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir06", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir06", sDataDir);
                                         strctMySubject.b2006 = true;
                                         typObject.chk2006.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2013\\" + strctMySubject.sSubjectNameEN, "DataDir07", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2013\\" + strctMySubject.sSubjectNameEN, "DataDir07", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2007L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2007L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir07", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir07", sDataDir);
                                         strctMySubject.b2007 = true;
                                         typObject.chk2007.Checked = true;
                                     }
                                 }
                                 // DataDir08 under XAM2013 is its sixth read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2013\\" + strctMySubject.sSubjectNameEN, "DataDir08", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2013\\" + strctMySubject.sSubjectNameEN, "DataDir08", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2008L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2008L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir08", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir08", sDataDir);
                                         strctMySubject.b2008 = true;
                                         typObject.chk2008.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2013\\" + strctMySubject.sSubjectNameEN, "DataDir09", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2013\\" + strctMySubject.sSubjectNameEN, "DataDir09", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2009L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2009L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir09", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir09", sDataDir);
                                         strctMySubject.b2009 = true;
                                         typObject.chk2009.Checked = true;
                                     }
                                 }
                                 // DataDir10 under XAM2013 is its fourth read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2013\\" + strctMySubject.sSubjectNameEN, "DataDir10", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2013\\" + strctMySubject.sSubjectNameEN, "DataDir10", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2010L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2010L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir10", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir10", sDataDir);
                                         strctMySubject.b2010 = true;
                                         typObject.chk2010.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2013\\" + strctMySubject.sSubjectNameEN, "DataDir11", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2013\\" + strctMySubject.sSubjectNameEN, "DataDir11", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2011L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2011L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir11", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir11", sDataDir);
                                         strctMySubject.b2011 = true;
                                         typObject.chk2011.Checked = true;
                                     }
                                 }
                                 // DataDir12 under XAM2013 is its second read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2013\\" + strctMySubject.sSubjectNameEN, "DataDir12", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2013\\" + strctMySubject.sSubjectNameEN, "DataDir12", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2012L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2012L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir12", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir12", sDataDir);
                                         strctMySubject.b2012 = true;
                                         typObject.chk2012.Checked = true;
                                     }
                                 }
                                 // DataDir13 first appears in XAM2013 and is read by 3 editions,
                                 // XAM2013 to XAM2015.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2013\\" + strctMySubject.sSubjectNameEN, "DataDir13", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2013\\" + strctMySubject.sSubjectNameEN, "DataDir13", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2013L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2013L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir13", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir13", sDataDir);
                                         strctMySubject.b2013 = true;
                                         typObject.chk2013.Checked = true;
                                     }
                                 }
                                 // XAM2014 reads DataDir00 to DataDir14, fifteen values. Only
                                 // XAM2015 can still replace what this edition writes.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2014\\" + strctMySubject.sSubjectNameEN, "DataDir00", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2014\\" + strctMySubject.sSubjectNameEN, "DataDir00", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2000L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2000L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir00", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir00", sDataDir);
                                         strctMySubject.b2000 = true;
                                         typObject.chk2000.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2014\\" + strctMySubject.sSubjectNameEN, "DataDir01", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2014\\" + strctMySubject.sSubjectNameEN, "DataDir01", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2001L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2001L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir01", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir01", sDataDir);
                                         strctMySubject.b2001 = true;
                                         typObject.chk2001.Checked = true;
                                     }
                                 }
                                 // DataDir02 under XAM2014 is its thirteenth read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2014\\" + strctMySubject.sSubjectNameEN, "DataDir02", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2014\\" + strctMySubject.sSubjectNameEN, "DataDir02", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2002L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2002L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir02", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir02", sDataDir);
                                         strctMySubject.b2002 = true;
                                         typObject.chk2002.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2014\\" + strctMySubject.sSubjectNameEN, "DataDir03", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2014\\" + strctMySubject.sSubjectNameEN, "DataDir03", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2003L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2003L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir03", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir03", sDataDir);
                                         strctMySubject.b2003 = true;
                                         typObject.chk2003.Checked = true;
                                     }
                                 }
                                 // DataDir04 under XAM2014 is its eleventh read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2014\\" + strctMySubject.sSubjectNameEN, "DataDir04", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2014\\" + strctMySubject.sSubjectNameEN, "DataDir04", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2004L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2004L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir04", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir04", sDataDir);
                                         strctMySubject.b2004 = true;
                                         typObject.chk2004.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2014\\" + strctMySubject.sSubjectNameEN, "DataDir05", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2014\\" + strctMySubject.sSubjectNameEN, "DataDir05", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2005L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2005L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir05", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir05", sDataDir);
                                         strctMySubject.b2005 = true;
                                         typObject.chk2005.Checked = true;
                                     }
                                 }
                                 // DataDir06 under XAM2014 is its ninth read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2014\\" + strctMySubject.sSubjectNameEN, "DataDir06", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2014\\" + strctMySubject.sSubjectNameEN, "DataDir06", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2006L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2006L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir06", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir06", sDataDir);
                                         strctMySubject.b2006 = true;
                                         typObject.chk2006.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2014\\" + strctMySubject.sSubjectNameEN, "DataDir07", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2014\\" + strctMySubject.sSubjectNameEN, "DataDir07", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2007L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2007L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir07", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir07", sDataDir);
                                         strctMySubject.b2007 = true;
                                         typObject.chk2007.Checked = true;
                                     }
                                 }
                                 // DataDir08 under XAM2014 is its seventh read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2014\\" + strctMySubject.sSubjectNameEN, "DataDir08", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2014\\" + strctMySubject.sSubjectNameEN, "DataDir08", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2008L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2008L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir08", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir08", sDataDir);
                                         strctMySubject.b2008 = true;
                                         typObject.chk2008.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2014\\" + strctMySubject.sSubjectNameEN, "DataDir09", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2014\\" + strctMySubject.sSubjectNameEN, "DataDir09", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2009L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2009L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir09", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir09", sDataDir);
                                         strctMySubject.b2009 = true;
                                         typObject.chk2009.Checked = true;
                                     }
                                 }
                                 // DataDir10 under XAM2014 is its fifth read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2014\\" + strctMySubject.sSubjectNameEN, "DataDir10", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2014\\" + strctMySubject.sSubjectNameEN, "DataDir10", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2010L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2010L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir10", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir10", sDataDir);
                                         strctMySubject.b2010 = true;
                                         typObject.chk2010.Checked = true;
                                     }
                                 }
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2014\\" + strctMySubject.sSubjectNameEN, "DataDir11", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2014\\" + strctMySubject.sSubjectNameEN, "DataDir11", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2011L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2011L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir11", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir11", sDataDir);
                                         strctMySubject.b2011 = true;
                                         typObject.chk2011.Checked = true;
                                     }
                                 }
                                 // DataDir12 under XAM2014 is its third read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2014\\" + strctMySubject.sSubjectNameEN, "DataDir12", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2014\\" + strctMySubject.sSubjectNameEN, "DataDir12", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2012L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2012L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir12", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir12", sDataDir);
                                         strctMySubject.b2012 = true;
                                         typObject.chk2012.Checked = true;
                                     }
                                 }
                                 // DataDir13 under XAM2014 is its second read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2014\\" + strctMySubject.sSubjectNameEN, "DataDir13", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2014\\" + strctMySubject.sSubjectNameEN, "DataDir13", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2013L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2013L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir13", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir13", sDataDir);
                                         strctMySubject.b2013 = true;
                                         typObject.chk2013.Checked = true;
                                     }
                                 }
                                 // DataDir14 first appears in XAM2014 and is read by 2 editions,
                                 // XAM2014 and XAM2015.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2014\\" + strctMySubject.sSubjectNameEN, "DataDir14", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2014\\" + strctMySubject.sSubjectNameEN, "DataDir14", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2014L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2014L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir14", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir14", sDataDir);
                                         strctMySubject.b2014 = true;
                                         typObject.chk2014.Checked = true;
                                     }
@@ -1551,196 +1551,196 @@ namespace WebUpdateV
                                 // last edition read. For any year whose folder passes here, this
                                 // path is the one left written, whatever the earlier editions
                                 // held.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2015\\" + strctMySubject.sSubjectNameEN, "DataDir00", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2015\\" + strctMySubject.sSubjectNameEN, "DataDir00", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2000L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2000L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir00", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir00", sDataDir);
                                         strctMySubject.b2000 = true;
                                         typObject.chk2000.Checked = true;
                                     }
                                 }
                                 // DataDir01 under XAM2015 is its fourteenth and last read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2015\\" + strctMySubject.sSubjectNameEN, "DataDir01", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2015\\" + strctMySubject.sSubjectNameEN, "DataDir01", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2001L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2001L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir01", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir01", sDataDir);
                                         strctMySubject.b2001 = true;
                                         typObject.chk2001.Checked = true;
                                     }
                                 }
                                 // DataDir02 under XAM2015 is its fourteenth read; XAM2002 to
                                 // XAM2015 is 14 editions.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2015\\" + strctMySubject.sSubjectNameEN, "DataDir02", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2015\\" + strctMySubject.sSubjectNameEN, "DataDir02", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2002L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2002L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir02", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir02", sDataDir);
                                         strctMySubject.b2002 = true;
                                         typObject.chk2002.Checked = true;
                                     }
                                 }
                                 // DataDir03 under XAM2015 is its thirteenth read; XAM2003 to
                                 // XAM2015 is 13 editions.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2015\\" + strctMySubject.sSubjectNameEN, "DataDir03", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2015\\" + strctMySubject.sSubjectNameEN, "DataDir03", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2003L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2003L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir03", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir03", sDataDir);
                                         strctMySubject.b2003 = true;
                                         typObject.chk2003.Checked = true;
                                     }
                                 }
                                 // DataDir04 under XAM2015 is its twelfth read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2015\\" + strctMySubject.sSubjectNameEN, "DataDir04", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2015\\" + strctMySubject.sSubjectNameEN, "DataDir04", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2004L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2004L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir04", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir04", sDataDir);
                                         strctMySubject.b2004 = true;
                                         typObject.chk2004.Checked = true;
                                     }
                                 }
                                 // DataDir05 under XAM2015 is its eleventh read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2015\\" + strctMySubject.sSubjectNameEN, "DataDir05", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2015\\" + strctMySubject.sSubjectNameEN, "DataDir05", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2005L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2005L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir05", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir05", sDataDir);
                                         strctMySubject.b2005 = true;
                                         typObject.chk2005.Checked = true;
                                     }
                                 }
                                 // DataDir06 under XAM2015 is its tenth read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2015\\" + strctMySubject.sSubjectNameEN, "DataDir06", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2015\\" + strctMySubject.sSubjectNameEN, "DataDir06", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2006L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2006L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir06", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir06", sDataDir);
                                         strctMySubject.b2006 = true;
                                         typObject.chk2006.Checked = true;
                                     }
                                 }
                                 // DataDir07 under XAM2015 is its ninth read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2015\\" + strctMySubject.sSubjectNameEN, "DataDir07", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2015\\" + strctMySubject.sSubjectNameEN, "DataDir07", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2007L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2007L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir07", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir07", sDataDir);
                                         strctMySubject.b2007 = true;
                                         typObject.chk2007.Checked = true;
                                     }
                                 }
                                 // DataDir08 under XAM2015 is its eighth read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2015\\" + strctMySubject.sSubjectNameEN, "DataDir08", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2015\\" + strctMySubject.sSubjectNameEN, "DataDir08", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2008L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2008L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir08", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir08", sDataDir);
                                         strctMySubject.b2008 = true;
                                         typObject.chk2008.Checked = true;
                                     }
                                 }
                                 // DataDir09 under XAM2015 is its seventh read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2015\\" + strctMySubject.sSubjectNameEN, "DataDir09", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2015\\" + strctMySubject.sSubjectNameEN, "DataDir09", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2009L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2009L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir09", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir09", sDataDir);
                                         strctMySubject.b2009 = true;
                                         typObject.chk2009.Checked = true;
                                     }
                                 }
                                 // DataDir10 under XAM2015 is its sixth read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2015\\" + strctMySubject.sSubjectNameEN, "DataDir10", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2015\\" + strctMySubject.sSubjectNameEN, "DataDir10", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2010L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2010L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir10", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir10", sDataDir);
                                         strctMySubject.b2010 = true;
                                         typObject.chk2010.Checked = true;
                                     }
                                 }
                                 // DataDir11 under XAM2015 is its fifth read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2015\\" + strctMySubject.sSubjectNameEN, "DataDir11", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2015\\" + strctMySubject.sSubjectNameEN, "DataDir11", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2011L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2011L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir11", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir11", sDataDir);
                                         strctMySubject.b2011 = true;
                                         typObject.chk2011.Checked = true;
                                     }
                                 }
                                 // DataDir12 under XAM2015 is its fourth read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2015\\" + strctMySubject.sSubjectNameEN, "DataDir12", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2015\\" + strctMySubject.sSubjectNameEN, "DataDir12", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2012L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2012L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir12", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir12", sDataDir);
                                         strctMySubject.b2012 = true;
                                         typObject.chk2012.Checked = true;
                                     }
                                 }
                                 // DataDir13 under XAM2015 is its third read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2015\\" + strctMySubject.sSubjectNameEN, "DataDir13", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2015\\" + strctMySubject.sSubjectNameEN, "DataDir13", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2013L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2013L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir13", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir13", sDataDir);
                                         strctMySubject.b2013 = true;
                                         typObject.chk2013.Checked = true;
                                     }
                                 }
                                 // DataDir14 under XAM2015 is its second read.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2015\\" + strctMySubject.sSubjectNameEN, "DataDir14", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2015\\" + strctMySubject.sSubjectNameEN, "DataDir14", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2014L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2014L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir14", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir14", sDataDir);
                                         strctMySubject.b2014 = true;
                                         typObject.chk2014.Checked = true;
                                     }
                                 }
                                 // DataDir15 is read only from XAM2015, so on the carry-over path
                                 // b2015 and chk2015 can be set only by this block.
-                                text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2015\\" + strctMySubject.sSubjectNameEN, "DataDir15", ""));
-                                if (Operators.CompareString(text, "", false) != 0)
+                                sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2015\\" + strctMySubject.sSubjectNameEN, "DataDir15", ""));
+                                if (Operators.CompareString(sDataDir, "", false) != 0)
                                 {
-                                    long num = 2015L;
-                                    if (mdlCommon.IsExistDataDir(ref num, ref text))
+                                    long lYear = 2015L;
+                                    if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                                     {
-                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir15", text);
+                                        mdlCommon.SetRegValueUAC(false, true, "", "DataDir15", sDataDir);
                                         strctMySubject.b2015 = true;
                                         typObject.chk2015.Checked = true;
                                     }
@@ -1765,17 +1765,17 @@ namespace WebUpdateV
                         // this subject only, with no prompt and no registry write. XAM2016 holds
                         // DataDir00 to DataDir16, one more than XAM2015. The older editions' keys
                         // are not read on this path.
-                        text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2016\\" + strctMySubject.sSubjectNameEN, "DataDir00", ""));
+                        sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2016\\" + strctMySubject.sSubjectNameEN, "DataDir00", ""));
                         // As on the admin path, a missing value comes back as "" and skips the
                         // year without calling IsExistDataDir.
-                        if (Operators.CompareString(text, "", false) != 0)
+                        if (Operators.CompareString(sDataDir, "", false) != 0)
                         {
                             // The same mapping holds here: DataDir00 gives 2000, b2000 and
                             // chk2000.
-                            long num = 2000L;
-                            // IsExistDataDir may still change text by ref, but nothing here stores
+                            long lYear = 2000L;
+                            // IsExistDataDir may still change sDataDir by ref, but nothing here stores
                             // it. Only the flag and the check box record that the year was found.
-                            if (mdlCommon.IsExistDataDir(ref num, ref text))
+                            if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                             {
                                 // With no write-back, a folder that fails the check simply leaves
                                 // the year unticked; nothing in the registry is changed for it.
@@ -1785,41 +1785,41 @@ namespace WebUpdateV
                         }
                         // DataDir01 to DataDir15 below follow the same steps. Each is read once,
                         // so there is no overwrite order to keep on this path.
-                        text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2016\\" + strctMySubject.sSubjectNameEN, "DataDir01", ""));
-                        if (Operators.CompareString(text, "", false) != 0)
+                        sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2016\\" + strctMySubject.sSubjectNameEN, "DataDir01", ""));
+                        if (Operators.CompareString(sDataDir, "", false) != 0)
                         {
-                            long num = 2001L;
-                            if (mdlCommon.IsExistDataDir(ref num, ref text))
+                            long lYear = 2001L;
+                            if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                             {
                                 strctMySubject.b2001 = true;
                                 typObject.chk2001.Checked = true;
                             }
                         }
-                        text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2016\\" + strctMySubject.sSubjectNameEN, "DataDir02", ""));
-                        if (Operators.CompareString(text, "", false) != 0)
+                        sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2016\\" + strctMySubject.sSubjectNameEN, "DataDir02", ""));
+                        if (Operators.CompareString(sDataDir, "", false) != 0)
                         {
-                            long num = 2002L;
-                            if (mdlCommon.IsExistDataDir(ref num, ref text))
+                            long lYear = 2002L;
+                            if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                             {
                                 strctMySubject.b2002 = true;
                                 typObject.chk2002.Checked = true;
                             }
                         }
-                        text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2016\\" + strctMySubject.sSubjectNameEN, "DataDir03", ""));
-                        if (Operators.CompareString(text, "", false) != 0)
+                        sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2016\\" + strctMySubject.sSubjectNameEN, "DataDir03", ""));
+                        if (Operators.CompareString(sDataDir, "", false) != 0)
                         {
-                            long num = 2003L;
-                            if (mdlCommon.IsExistDataDir(ref num, ref text))
+                            long lYear = 2003L;
+                            if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                             {
                                 strctMySubject.b2003 = true;
                                 typObject.chk2003.Checked = true;
                             }
                         }
-                        text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2016\\" + strctMySubject.sSubjectNameEN, "DataDir04", ""));
-                        if (Operators.CompareString(text, "", false) != 0)
+                        sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2016\\" + strctMySubject.sSubjectNameEN, "DataDir04", ""));
+                        if (Operators.CompareString(sDataDir, "", false) != 0)
                         {
-                            long num = 2004L;
-                            if (mdlCommon.IsExistDataDir(ref num, ref text))
+                            long lYear = 2004L;
+                            if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                             {
                                 strctMySubject.b2004 = true;
                                 typObject.chk2004.Checked = true;
@@ -1827,113 +1827,113 @@ namespace WebUpdateV
                         }
                         // DataDir05 on this path maps to 2005, b2005 and chk2005, as on the admin
                         // path.
-                        text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2016\\" + strctMySubject.sSubjectNameEN, "DataDir05", ""));
-                        if (Operators.CompareString(text, "", false) != 0)
+                        sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2016\\" + strctMySubject.sSubjectNameEN, "DataDir05", ""));
+                        if (Operators.CompareString(sDataDir, "", false) != 0)
                         {
-                            long num = 2005L;
-                            if (mdlCommon.IsExistDataDir(ref num, ref text))
+                            long lYear = 2005L;
+                            if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                             {
                                 strctMySubject.b2005 = true;
                                 typObject.chk2005.Checked = true;
                             }
                         }
-                        text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2016\\" + strctMySubject.sSubjectNameEN, "DataDir06", ""));
-                        if (Operators.CompareString(text, "", false) != 0)
+                        sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2016\\" + strctMySubject.sSubjectNameEN, "DataDir06", ""));
+                        if (Operators.CompareString(sDataDir, "", false) != 0)
                         {
-                            long num = 2006L;
-                            if (mdlCommon.IsExistDataDir(ref num, ref text))
+                            long lYear = 2006L;
+                            if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                             {
                                 strctMySubject.b2006 = true;
                                 typObject.chk2006.Checked = true;
                             }
                         }
-                        text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2016\\" + strctMySubject.sSubjectNameEN, "DataDir07", ""));
-                        if (Operators.CompareString(text, "", false) != 0)
+                        sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2016\\" + strctMySubject.sSubjectNameEN, "DataDir07", ""));
+                        if (Operators.CompareString(sDataDir, "", false) != 0)
                         {
-                            long num = 2007L;
-                            if (mdlCommon.IsExistDataDir(ref num, ref text))
+                            long lYear = 2007L;
+                            if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                             {
                                 strctMySubject.b2007 = true;
                                 typObject.chk2007.Checked = true;
                             }
                         }
-                        text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2016\\" + strctMySubject.sSubjectNameEN, "DataDir08", ""));
-                        if (Operators.CompareString(text, "", false) != 0)
+                        sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2016\\" + strctMySubject.sSubjectNameEN, "DataDir08", ""));
+                        if (Operators.CompareString(sDataDir, "", false) != 0)
                         {
-                            long num = 2008L;
-                            if (mdlCommon.IsExistDataDir(ref num, ref text))
+                            long lYear = 2008L;
+                            if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                             {
                                 strctMySubject.b2008 = true;
                                 typObject.chk2008.Checked = true;
                             }
                         }
-                        text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2016\\" + strctMySubject.sSubjectNameEN, "DataDir09", ""));
-                        if (Operators.CompareString(text, "", false) != 0)
+                        sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2016\\" + strctMySubject.sSubjectNameEN, "DataDir09", ""));
+                        if (Operators.CompareString(sDataDir, "", false) != 0)
                         {
-                            long num = 2009L;
-                            if (mdlCommon.IsExistDataDir(ref num, ref text))
+                            long lYear = 2009L;
+                            if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                             {
                                 strctMySubject.b2009 = true;
                                 typObject.chk2009.Checked = true;
                             }
                         }
                         // DataDir10 on this path maps to 2010, b2010 and chk2010.
-                        text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2016\\" + strctMySubject.sSubjectNameEN, "DataDir10", ""));
-                        if (Operators.CompareString(text, "", false) != 0)
+                        sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2016\\" + strctMySubject.sSubjectNameEN, "DataDir10", ""));
+                        if (Operators.CompareString(sDataDir, "", false) != 0)
                         {
-                            long num = 2010L;
-                            if (mdlCommon.IsExistDataDir(ref num, ref text))
+                            long lYear = 2010L;
+                            if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                             {
                                 strctMySubject.b2010 = true;
                                 typObject.chk2010.Checked = true;
                             }
                         }
-                        text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2016\\" + strctMySubject.sSubjectNameEN, "DataDir11", ""));
-                        if (Operators.CompareString(text, "", false) != 0)
+                        sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2016\\" + strctMySubject.sSubjectNameEN, "DataDir11", ""));
+                        if (Operators.CompareString(sDataDir, "", false) != 0)
                         {
-                            long num = 2011L;
-                            if (mdlCommon.IsExistDataDir(ref num, ref text))
+                            long lYear = 2011L;
+                            if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                             {
                                 strctMySubject.b2011 = true;
                                 typObject.chk2011.Checked = true;
                             }
                         }
-                        text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2016\\" + strctMySubject.sSubjectNameEN, "DataDir12", ""));
-                        if (Operators.CompareString(text, "", false) != 0)
+                        sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2016\\" + strctMySubject.sSubjectNameEN, "DataDir12", ""));
+                        if (Operators.CompareString(sDataDir, "", false) != 0)
                         {
-                            long num = 2012L;
-                            if (mdlCommon.IsExistDataDir(ref num, ref text))
+                            long lYear = 2012L;
+                            if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                             {
                                 strctMySubject.b2012 = true;
                                 typObject.chk2012.Checked = true;
                             }
                         }
-                        text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2016\\" + strctMySubject.sSubjectNameEN, "DataDir13", ""));
-                        if (Operators.CompareString(text, "", false) != 0)
+                        sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2016\\" + strctMySubject.sSubjectNameEN, "DataDir13", ""));
+                        if (Operators.CompareString(sDataDir, "", false) != 0)
                         {
-                            long num = 2013L;
-                            if (mdlCommon.IsExistDataDir(ref num, ref text))
+                            long lYear = 2013L;
+                            if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                             {
                                 strctMySubject.b2013 = true;
                                 typObject.chk2013.Checked = true;
                             }
                         }
-                        text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2016\\" + strctMySubject.sSubjectNameEN, "DataDir14", ""));
-                        if (Operators.CompareString(text, "", false) != 0)
+                        sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2016\\" + strctMySubject.sSubjectNameEN, "DataDir14", ""));
+                        if (Operators.CompareString(sDataDir, "", false) != 0)
                         {
-                            long num = 2014L;
-                            if (mdlCommon.IsExistDataDir(ref num, ref text))
+                            long lYear = 2014L;
+                            if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                             {
                                 strctMySubject.b2014 = true;
                                 typObject.chk2014.Checked = true;
                             }
                         }
                         // DataDir15 here is the last year the admin path can also tick.
-                        text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2016\\" + strctMySubject.sSubjectNameEN, "DataDir15", ""));
-                        if (Operators.CompareString(text, "", false) != 0)
+                        sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2016\\" + strctMySubject.sSubjectNameEN, "DataDir15", ""));
+                        if (Operators.CompareString(sDataDir, "", false) != 0)
                         {
-                            long num = 2015L;
-                            if (mdlCommon.IsExistDataDir(ref num, ref text))
+                            long lYear = 2015L;
+                            if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                             {
                                 strctMySubject.b2015 = true;
                                 typObject.chk2015.Checked = true;
@@ -1941,11 +1941,11 @@ namespace WebUpdateV
                         }
                         // DataDir16 and the 2016 option are touched only on this path. The admin
                         // carry-over never reads DataDir16 or sets b2016.
-                        text = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2016\\" + strctMySubject.sSubjectNameEN, "DataDir16", ""));
-                        if (Operators.CompareString(text, "", false) != 0)
+                        sDataDir = Conversions.ToString(WebUpdateV.My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\LANRILOR\\XAM2016\\" + strctMySubject.sSubjectNameEN, "DataDir16", ""));
+                        if (Operators.CompareString(sDataDir, "", false) != 0)
                         {
-                            long num = 2016L;
-                            if (mdlCommon.IsExistDataDir(ref num, ref text))
+                            long lYear = 2016L;
+                            if (mdlCommon.IsExistDataDir(ref lYear, ref sDataDir))
                             {
                                 strctMySubject.b2016 = true;
                                 typObject.chk2016.Checked = true;
@@ -1960,7 +1960,6 @@ namespace WebUpdateV
                 // would not describe ex. ClearProjectError afterwards resets Err so later code
                 // does not see this error.
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 // The text names the method, then Err's number and description on a new line.
                 // MsgBox blocks until dismissed. Registry writes, flags and check boxes made
                 // before the throw are not rolled back, so a partial carry-over can remain.
