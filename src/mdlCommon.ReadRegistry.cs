@@ -1,4 +1,3 @@
-#pragma warning disable 109, 114, 219, 429, 168, 162
 using System;
 using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.VisualBasic;
